@@ -18,10 +18,13 @@ public class LevelReloader : MonoBehaviour {
 			// Any other level value makes the button do nothing.
 			if(level == 2) {
 			Application.LoadLevel("level_mountain");
+			PlayerPrefs.SetInt("reloads", 1);
 			} else if(level == 1) {
 				Application.LoadLevel("mainScn");
+				PlayerPrefs.SetInt("reloads", 1);
 			} else if(level == 3) {
 				Application.LoadLevel("level_forest");
+				PlayerPrefs.SetInt("reloads", 1);
 			}
 		}
 			

@@ -125,5 +125,21 @@ public class LevelTests
 
 		level.Frame((clickX, 35f));
 		Assert.Equal(scene, Scene.levelToLoad);
+		Assert.Equal(scene == null ? 0 : 1, PlayerPrefs.GetInt("reloads"));
+	}
+
+	[Fact]
+	public void ReloadInTheMiddleOfACycleStartsTheNewSceneAtFloorZero()
+	{
+		Level level = new Level("mountain");
+		Pass(level);
+		Pass(level);
+		level.Frame((35f, 35f));
+
+		level = new Level("mountain");
+		Pass(level);
+		Assert.Equal(Level.distance * 2, Z(level.floor[0]));
+		Assert.Equal(Level.distance / 2, Z(level.item[0]));
+		Assert.Equal(0, PlayerPrefs.GetInt("reloads"));
 	}
 }
