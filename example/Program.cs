@@ -67,7 +67,6 @@ public class Level
 	public GameObject player, policeman1, policeman2;
 	public GameObject[] floor = new GameObject[3], item = new GameObject[3], obj = new GameObject[3];
 	public MonoBehaviour trigger;
-	public LevelReloader reloader;
 
 	public Level(string name)
 	{
@@ -88,7 +87,7 @@ public class Level
 		spawner.item = item;
 		spawner.obj = obj;
 		spawner.distance = distance;
-		reloader = new GameObject("reloader", new Vector3(0, 0, 0)).AddComponent<LevelReloader>();
+		LevelReloader reloader = new GameObject("reloader", new Vector3(0, 0, 0)).AddComponent<LevelReloader>();
 		reloader.level = Array.IndexOf(new[] { "cave", "mountain", "forest" }, name) + 1;
 		policeman1 = new GameObject("policeman1", new Vector3(-1, 0, 20));
 		policeman2 = new GameObject("policeman2", new Vector3(1, 0, 20));
