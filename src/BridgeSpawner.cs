@@ -16,9 +16,8 @@ public class BridgeSpawner : MonoBehaviour {
 		temp = distance;
 	}
 	public void Update () {
-		bool turnOn = true;
 		// Stage 1 is checked first so a stage set to 1 below waits for the next trigger.
-		if(Rebuild_bridge.Stage == 1 && Rebuild_bridge.Triggered == turnOn) {
+		if(Rebuild_bridge.Stage == 1 && Rebuild_bridge.Triggered) {
 			Vector3 itemPosition = item[x].transform.position;
 			itemPosition.z += distance*2;
 			item[x].transform.position = itemPosition;
@@ -26,14 +25,14 @@ public class BridgeSpawner : MonoBehaviour {
 			Rebuild_bridge.Triggered = false;
 			Rebuild_bridge.Stage++;
 		}
-		if(Rebuild_bridge.Stage == 0 && Rebuild_bridge.Triggered == turnOn) {
+		if(Rebuild_bridge.Stage == 0 && Rebuild_bridge.Triggered) {
 			Vector3 floorPosition = floor[x].transform.position;
 			floorPosition.z += distance*2;
 			floor[x].transform.position = floorPosition;
 			Rebuild_bridge.Triggered = false;
 			Rebuild_bridge.Stage++;
 		}
-		if(Rebuild_bridge.Stage == 2 && Rebuild_bridge.Triggered == turnOn) {
+		if(Rebuild_bridge.Stage == 2 && Rebuild_bridge.Triggered) {
 			// Obstacle z matches the floor moved at stage 0 of this cycle.
 			data = (GameObject)Instantiate(obj[x], new Vector3(obj[x].transform.position.x, obj[x].transform.position.y, floor[x].transform.position.z), Quaternion.identity);
 			data.SetActive(true);

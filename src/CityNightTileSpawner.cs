@@ -23,8 +23,7 @@ public class CityNightTileSpawner : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var flag = true;
-		if (Rebuild_CityNight.RebuildStage == 1 && Rebuild_CityNight.nowCitynight == flag)
+		if (Rebuild_CityNight.RebuildStage == 1 && Rebuild_CityNight.nowCitynight)
 		{
 			Vector3 itemPosition = item[x].transform.position;
 			itemPosition.z = item[x].transform.position.z + distance * 2;
@@ -36,7 +35,7 @@ public class CityNightTileSpawner : MonoBehaviour
 			Rebuild_CityNight.RebuildStage++;
 		}
 
-		if (Rebuild_CityNight.RebuildStage == 0 && Rebuild_CityNight.nowCitynight == flag)
+		if (Rebuild_CityNight.RebuildStage == 0 && Rebuild_CityNight.nowCitynight)
 		{
 			Vector3 floorPosition = floor[x].transform.position;
 			floorPosition.z = floor[x].transform.position.z + distance * 2;
@@ -45,7 +44,7 @@ public class CityNightTileSpawner : MonoBehaviour
 			Rebuild_CityNight.RebuildStage++;
 		}
 
-		if (Rebuild_CityNight.RebuildStage == 2 && Rebuild_CityNight.nowCitynight == flag)
+		if (Rebuild_CityNight.RebuildStage == 2 && Rebuild_CityNight.nowCitynight)
 		{
 			data = (GameObject)Object.Instantiate(obj[x], new Vector3(obj[x].transform.position.x, obj[x].transform.position.y, floor[x].transform.position.z), Quaternion.identity);
 			data.SetActive(true);

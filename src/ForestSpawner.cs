@@ -16,9 +16,8 @@ public class ForestSpawner : MonoBehaviour {
 		temp = distance;
 	}
 	public void Update () {
-		bool turnOn = true;
 		// Stage 1 is tested before stage 0 so each trigger advances only one step per frame.
-		if(Rebuild_forest.Stage == 1 && Rebuild_forest.Triggered == turnOn) {
+		if(Rebuild_forest.Stage == 1 && Rebuild_forest.Triggered) {
 			Vector3 itemPosition = item[x].transform.position;
 			itemPosition.z += distance*2;
 			item[x].transform.position = itemPosition;
@@ -26,14 +25,14 @@ public class ForestSpawner : MonoBehaviour {
 			Rebuild_forest.Triggered = false;
 			Rebuild_forest.Stage++;
 		}
-		if(Rebuild_forest.Stage == 0 && Rebuild_forest.Triggered == turnOn) {
+		if(Rebuild_forest.Stage == 0 && Rebuild_forest.Triggered) {
 			Vector3 floorPosition = floor[x].transform.position;
 			floorPosition.z += distance*2;
 			floor[x].transform.position = floorPosition;
 			Rebuild_forest.Triggered = false;
 			Rebuild_forest.Stage++;
 		}
-		if(Rebuild_forest.Stage == 2 && Rebuild_forest.Triggered == turnOn) {
+		if(Rebuild_forest.Stage == 2 && Rebuild_forest.Triggered) {
 			// Uses the prefab's x and y with the z of the floor moved at stage 0.
 			data = (GameObject)Instantiate(obj[x], new Vector3(obj[x].transform.position.x, obj[x].transform.position.y, floor[x].transform.position.z), Quaternion.identity);
 			data.SetActive(true);

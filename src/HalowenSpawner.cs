@@ -17,10 +17,9 @@ public class HalowenSpawner : MonoBehaviour {
 		temp = distance;
 	}
 	public void Update () {
-		bool turnOn = true;
 		// Stage 1 is checked before stage 0 so a stage raised to 1 in this frame is not handled
 		// until a later trigger.
-		if(Rebuild_halowen.Stage == 1 && Rebuild_halowen.halowen == turnOn) {
+		if(Rebuild_halowen.Stage == 1 && Rebuild_halowen.halowen) {
 			Vector3 itemPosition = item[x].transform.position;
 			itemPosition.z += distance*2;
 			item[x].transform.position = itemPosition;
@@ -28,14 +27,14 @@ public class HalowenSpawner : MonoBehaviour {
 			Rebuild_halowen.halowen = false;
 			Rebuild_halowen.Stage++;
 		}
-		if(Rebuild_halowen.Stage == 0 && Rebuild_halowen.halowen == turnOn) {
+		if(Rebuild_halowen.Stage == 0 && Rebuild_halowen.halowen) {
 			Vector3 floorPosition = floor[x].transform.position;
 			floorPosition.z += distance*2;
 			floor[x].transform.position = floorPosition;
 			Rebuild_halowen.halowen = false;
 			Rebuild_halowen.Stage++;
 		}
-		if(Rebuild_halowen.Stage == 2 && Rebuild_halowen.halowen == turnOn) {
+		if(Rebuild_halowen.Stage == 2 && Rebuild_halowen.halowen) {
 			// The copy keeps the prefab's x and y but takes z from the floor just moved, so the
 			// obstacle lands on the new piece.
 			data = (GameObject)Instantiate(obj[x], new Vector3(obj[x].transform.position.x, obj[x].transform.position.y, floor[x].transform.position.z), Quaternion.identity);

@@ -24,8 +24,7 @@ public class HotelTileSpawner : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var flag = true;
-		if (Rebuild_hotel.RebuildStage == 1 && Rebuild_hotel.hotel == flag)
+		if (Rebuild_hotel.RebuildStage == 1 && Rebuild_hotel.hotel)
 		{
 			Vector3 itemPosition = item[x].transform.position;
 			itemPosition.z = item[x].transform.position.z + distance * 2;
@@ -35,7 +34,7 @@ public class HotelTileSpawner : MonoBehaviour
 			Rebuild_hotel.RebuildStage++;
 		}
 
-		if (Rebuild_hotel.RebuildStage == 0 && Rebuild_hotel.hotel == flag)
+		if (Rebuild_hotel.RebuildStage == 0 && Rebuild_hotel.hotel)
 		{
 			Vector3 floorPosition = floor[x].transform.position;
 			floorPosition.z = floor[x].transform.position.z + distance * 2;
@@ -44,7 +43,7 @@ public class HotelTileSpawner : MonoBehaviour
 			Rebuild_hotel.RebuildStage++;
 		}
 
-		if (Rebuild_hotel.RebuildStage == 2 && Rebuild_hotel.hotel == flag)
+		if (Rebuild_hotel.RebuildStage == 2 && Rebuild_hotel.hotel)
 		{
 			// The copy uses the floor's z, set in stage 0, and the prefab's x and y.
 			data = (GameObject)Object.Instantiate(obj[x], new Vector3(obj[x].transform.position.x, obj[x].transform.position.y, floor[x].transform.position.z), Quaternion.identity);

@@ -16,9 +16,8 @@ public class IceSpawner : MonoBehaviour {
 		temp = distance;
 	}
 	public void Update () {
-		bool turnOn = true;
 		// Stage 1 before stage 0 keeps one trigger from running two steps.
-		if(Rebuild_ice.Stage == 1 && Rebuild_ice.Triggered == turnOn) {
+		if(Rebuild_ice.Stage == 1 && Rebuild_ice.Triggered) {
 			Vector3 itemPosition = item[x].transform.position;
 			itemPosition.z += distance*2;
 			item[x].transform.position = itemPosition;
@@ -26,14 +25,14 @@ public class IceSpawner : MonoBehaviour {
 			Rebuild_ice.Triggered = false;
 			Rebuild_ice.Stage++;
 		}
-		if(Rebuild_ice.Stage == 0 && Rebuild_ice.Triggered == turnOn) {
+		if(Rebuild_ice.Stage == 0 && Rebuild_ice.Triggered) {
 			Vector3 floorPosition = floor[x].transform.position;
 			floorPosition.z += distance*2;
 			floor[x].transform.position = floorPosition;
 			Rebuild_ice.Triggered = false;
 			Rebuild_ice.Stage++;
 		}
-		if(Rebuild_ice.Stage == 2 && Rebuild_ice.Triggered == turnOn) {
+		if(Rebuild_ice.Stage == 2 && Rebuild_ice.Triggered) {
 			// The new obstacle takes z from the floor moved this cycle.
 			data = (GameObject)Instantiate(obj[x], new Vector3(obj[x].transform.position.x, obj[x].transform.position.y, floor[x].transform.position.z), Quaternion.identity);
 			data.SetActive(true);

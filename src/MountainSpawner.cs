@@ -17,9 +17,8 @@ public class MountainSpawner : MonoBehaviour {
 		temp = distance;
 	}
 	public void Update () {
-		bool turnOn = true;
 		// Stage 1 is tested before stage 0, so one trigger never runs two steps in the same frame.
-		if(Rebuild_mountain.Stage == 1 && Rebuild_mountain.Triggered == turnOn) {
+		if(Rebuild_mountain.Stage == 1 && Rebuild_mountain.Triggered) {
 			Vector3 itemPosition = item[x].transform.position;
 			itemPosition.z += distance*2;
 			item[x].transform.position = itemPosition;
@@ -27,14 +26,14 @@ public class MountainSpawner : MonoBehaviour {
 			Rebuild_mountain.Triggered = false;
 			Rebuild_mountain.Stage++;
 		}
-		if(Rebuild_mountain.Stage == 0 && Rebuild_mountain.Triggered == turnOn) {
+		if(Rebuild_mountain.Stage == 0 && Rebuild_mountain.Triggered) {
 			Vector3 floorPosition = floor[x].transform.position;
 			floorPosition.z += distance*2;
 			floor[x].transform.position = floorPosition;
 			Rebuild_mountain.Triggered = false;
 			Rebuild_mountain.Stage++;
 		}
-		if(Rebuild_mountain.Stage == 2 && Rebuild_mountain.Triggered == turnOn) {
+		if(Rebuild_mountain.Stage == 2 && Rebuild_mountain.Triggered) {
 			// Obstacle takes the prefab's x and y and the z of the floor moved at stage 0 of this
 			// cycle.
 			data = (GameObject)Instantiate(obj[x], new Vector3(obj[x].transform.position.x, obj[x].transform.position.y, floor[x].transform.position.z), Quaternion.identity);

@@ -16,9 +16,8 @@ public class RailwaySpawner : MonoBehaviour {
 		temp = distance;
 	}
 	public void Update () {
-		bool turnOn = true;
 		// Stage 1 comes first so the stage-0 increment below waits for the next trigger.
-		if(railway_day.Stage == 1 && railway_day.track_day == turnOn) {
+		if(railway_day.Stage == 1 && railway_day.track_day) {
 			Vector3 itemPosition = item[x].transform.position;
 			itemPosition.z += distance*2;
 			item[x].transform.position = itemPosition;
@@ -26,14 +25,14 @@ public class RailwaySpawner : MonoBehaviour {
 			railway_day.track_day = false;
 			railway_day.Stage++;
 		}
-		if(railway_day.Stage == 0 && railway_day.track_day == turnOn) {
+		if(railway_day.Stage == 0 && railway_day.track_day) {
 			Vector3 floorPosition = floor[x].transform.position;
 			floorPosition.z += distance*2;
 			floor[x].transform.position = floorPosition;
 			railway_day.track_day = false;
 			railway_day.Stage++;
 		}
-		if(railway_day.Stage == 2 && railway_day.track_day == turnOn) {
+		if(railway_day.Stage == 2 && railway_day.track_day) {
 			// Obstacle is placed at the z of the floor moved earlier in this cycle.
 			data = (GameObject)Instantiate(obj[x], new Vector3(obj[x].transform.position.x, obj[x].transform.position.y, floor[x].transform.position.z), Quaternion.identity);
 			data.SetActive(true);

@@ -23,8 +23,7 @@ public class RebuildNowRebuild_desertDay : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var flag = true;
-		if (Rebuild_desertDay.Stage == 1 && Rebuild_desertDay.desertDay == flag)
+		if (Rebuild_desertDay.Stage == 1 && Rebuild_desertDay.desertDay)
 		{
 			Vector3 itemPosition = item[x].transform.position;
 			itemPosition.z = item[x].transform.position.z + distance * 2;
@@ -34,7 +33,7 @@ public class RebuildNowRebuild_desertDay : MonoBehaviour
 			Rebuild_desertDay.Stage++;
 		}
 
-		if (Rebuild_desertDay.Stage == 0 && Rebuild_desertDay.desertDay == flag)
+		if (Rebuild_desertDay.Stage == 0 && Rebuild_desertDay.desertDay)
 		{
 			Vector3 floorPosition = floor[x].transform.position;
 			floorPosition.z = floor[x].transform.position.z + distance * 2;
@@ -43,7 +42,7 @@ public class RebuildNowRebuild_desertDay : MonoBehaviour
 			Rebuild_desertDay.Stage++;
 		}
 
-		if (Rebuild_desertDay.Stage == 2 && Rebuild_desertDay.desertDay == flag)
+		if (Rebuild_desertDay.Stage == 2 && Rebuild_desertDay.desertDay)
 		{
 			// The copy lands at the floor's z, moved forward in stage 0; obj must be at least as
 			// long as floor.

@@ -16,10 +16,9 @@ public class RebuildNow_market_day : MonoBehaviour {
 		temp = distance;
 	}
 	public void Update () {
-		bool turnOn = true;
 		// Checking stage 1 before 0 keeps a freshly incremented stage from firing again in this
 		// frame.
-		if(market_day.Stage == 1 && market_day.Triggered == turnOn) {
+		if(market_day.Stage == 1 && market_day.Triggered) {
 			Vector3 itemPosition = item[x].transform.position;
 			itemPosition.z += distance*2;
 			item[x].transform.position = itemPosition;
@@ -27,14 +26,14 @@ public class RebuildNow_market_day : MonoBehaviour {
 			market_day.Triggered = false;
 			market_day.Stage++;
 		}
-		if(market_day.Stage == 0 && market_day.Triggered == turnOn) {
+		if(market_day.Stage == 0 && market_day.Triggered) {
 			Vector3 floorPosition = floor[x].transform.position;
 			floorPosition.z += distance*2;
 			floor[x].transform.position = floorPosition;
 			market_day.Triggered = false;
 			market_day.Stage++;
 		}
-		if(market_day.Stage == 2 && market_day.Triggered == turnOn) {
+		if(market_day.Stage == 2 && market_day.Triggered) {
 			// z comes from floor[x], so the obstacle sits on the piece placed at stage 0.
 			data = (GameObject)Instantiate(obj[x], new Vector3(obj[x].transform.position.x, obj[x].transform.position.y, floor[x].transform.position.z), Quaternion.identity);
 			data.SetActive(true);
