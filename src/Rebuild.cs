@@ -12,10 +12,9 @@ public class Rebuild : MonoBehaviour{
 		// flag that the section mover consumes.
 		if (players.transform.position.z >= transform.position.z){
 			now = true;
-			float t = transform.position.z + 145;
-			Vector3 f = transform.position;
-			f.z = t;
-			transform.position = f;
+			Vector3 position = transform.position;
+			position.z += 145;
+			transform.position = position;
 		}
 	}
 }

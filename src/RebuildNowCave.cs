@@ -14,18 +14,16 @@ public class RebuildNowCave : MonoBehaviour{
 		temp = distance;
 	}
 	public void Update(){
-		if(Rebuild.now == true){
+		if(Rebuild.now){
 			// Each section moves forward by distance; the spawned object keeps its prefab x and y
 			// but takes the moved floor's z.
-			float t = floor[x].transform.position.z + distance;
-			Vector3 f = floor[x].transform.position;
-			f.z = t;
-			floor[x].transform.position = f;
+			Vector3 floorPosition = floor[x].transform.position;
+			floorPosition.z += distance;
+			floor[x].transform.position = floorPosition;
 			
-			float b = item[x].transform.position.z + distance;
-			Vector3 c = item[x].transform.position;
-			c.z = b;
-			item[x].transform.position = c;
+			Vector3 itemPosition = item[x].transform.position;
+			itemPosition.z += distance;
+			item[x].transform.position = itemPosition;
 			
 			data = (GameObject)Instantiate(obj[x],new Vector3((obj[x].transform.position.x),(obj[x].transform.position.y),floor[x].transform.position.z),Quaternion.identity);
 			
