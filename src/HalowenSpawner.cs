@@ -19,28 +19,28 @@ public class HalowenSpawner : MonoBehaviour {
 	public void Update () {
 		// Stage 1 is checked before stage 0 so a stage raised to 1 in this frame is not handled
 		// until a later trigger.
-		if(Rebuild_halowen.Stage == 1 && Rebuild_halowen.halowen) {
+		if(Rebuild_halowen.Stage == 1 && Rebuild_halowen.Triggered) {
 			Vector3 itemPosition = item[x].transform.position;
 			itemPosition.z += distance*2;
 			item[x].transform.position = itemPosition;
 			item[x].SetActive(true);
-			Rebuild_halowen.halowen = false;
+			Rebuild_halowen.Triggered = false;
 			Rebuild_halowen.Stage++;
 		}
-		if(Rebuild_halowen.Stage == 0 && Rebuild_halowen.halowen) {
+		if(Rebuild_halowen.Stage == 0 && Rebuild_halowen.Triggered) {
 			Vector3 floorPosition = floor[x].transform.position;
 			floorPosition.z += distance*2;
 			floor[x].transform.position = floorPosition;
-			Rebuild_halowen.halowen = false;
+			Rebuild_halowen.Triggered = false;
 			Rebuild_halowen.Stage++;
 		}
-		if(Rebuild_halowen.Stage == 2 && Rebuild_halowen.halowen) {
+		if(Rebuild_halowen.Stage == 2 && Rebuild_halowen.Triggered) {
 			// The copy keeps the prefab's x and y but takes z from the floor just moved, so the
 			// obstacle lands on the new piece.
 			data = (GameObject)Instantiate(obj[x], new Vector3(obj[x].transform.position.x, obj[x].transform.position.y, floor[x].transform.position.z), Quaternion.identity);
 			data.SetActive(true);
 			x++;
-			Rebuild_halowen.halowen = false;
+			Rebuild_halowen.Triggered = false;
 			Rebuild_halowen.Stage = 0;
 		}
 		// Wraps only when x equals both lengths; if floor and item differ in length x runs past
@@ -57,7 +57,7 @@ public class HalowenSpawner : MonoBehaviour {
 	public void reset() {
 		x = 0;
 		distance = temp;
-		Rebuild_halowen.halowen = false;
+		Rebuild_halowen.Triggered = false;
 		Rebuild_halowen.Stage = 0;
 		PlayerPrefs.SetInt("reloads", 0);
 		Debug.Log("rest is true");

@@ -24,32 +24,32 @@ public class HotelTileSpawner : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (Rebuild_hotel.RebuildStage == 1 && Rebuild_hotel.hotel)
+		if (Rebuild_hotel.RebuildStage == 1 && Rebuild_hotel.Triggered)
 		{
 			Vector3 itemPosition = item[x].transform.position;
 			itemPosition.z = item[x].transform.position.z + distance * 2;
 			item[x].transform.position = itemPosition;
 			item[x].SetActive(true);
-			Rebuild_hotel.hotel = false;
+			Rebuild_hotel.Triggered = false;
 			Rebuild_hotel.RebuildStage++;
 		}
 
-		if (Rebuild_hotel.RebuildStage == 0 && Rebuild_hotel.hotel)
+		if (Rebuild_hotel.RebuildStage == 0 && Rebuild_hotel.Triggered)
 		{
 			Vector3 floorPosition = floor[x].transform.position;
 			floorPosition.z = floor[x].transform.position.z + distance * 2;
 			floor[x].transform.position = floorPosition;
-			Rebuild_hotel.hotel = false;
+			Rebuild_hotel.Triggered = false;
 			Rebuild_hotel.RebuildStage++;
 		}
 
-		if (Rebuild_hotel.RebuildStage == 2 && Rebuild_hotel.hotel)
+		if (Rebuild_hotel.RebuildStage == 2 && Rebuild_hotel.Triggered)
 		{
 			// The copy uses the floor's z, set in stage 0, and the prefab's x and y.
 			data = (GameObject)Object.Instantiate(obj[x], new Vector3(obj[x].transform.position.x, obj[x].transform.position.y, floor[x].transform.position.z), Quaternion.identity);
 			data.SetActive(true);
 			x++;
-			Rebuild_hotel.hotel = false;
+			Rebuild_hotel.Triggered = false;
 			Rebuild_hotel.RebuildStage = 0;
 		}
 
@@ -69,7 +69,7 @@ public class HotelTileSpawner : MonoBehaviour
 	{
 		x = 0;
 		distance = temp;
-		Rebuild_hotel.hotel = false;
+		Rebuild_hotel.Triggered = false;
 		Rebuild_hotel.RebuildStage = 0;
 		PlayerPrefs.SetInt("reloads", 0);
 		Debug.Log("rest is true");

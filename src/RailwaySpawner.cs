@@ -17,27 +17,27 @@ public class RailwaySpawner : MonoBehaviour {
 	}
 	public void Update () {
 		// Stage 1 comes first so the stage-0 increment below waits for the next trigger.
-		if(railway_day.Stage == 1 && railway_day.track_day) {
+		if(railway_day.Stage == 1 && railway_day.Triggered) {
 			Vector3 itemPosition = item[x].transform.position;
 			itemPosition.z += distance*2;
 			item[x].transform.position = itemPosition;
 			item[x].SetActive(true);
-			railway_day.track_day = false;
+			railway_day.Triggered = false;
 			railway_day.Stage++;
 		}
-		if(railway_day.Stage == 0 && railway_day.track_day) {
+		if(railway_day.Stage == 0 && railway_day.Triggered) {
 			Vector3 floorPosition = floor[x].transform.position;
 			floorPosition.z += distance*2;
 			floor[x].transform.position = floorPosition;
-			railway_day.track_day = false;
+			railway_day.Triggered = false;
 			railway_day.Stage++;
 		}
-		if(railway_day.Stage == 2 && railway_day.track_day) {
+		if(railway_day.Stage == 2 && railway_day.Triggered) {
 			// Obstacle is placed at the z of the floor moved earlier in this cycle.
 			data = (GameObject)Instantiate(obj[x], new Vector3(obj[x].transform.position.x, obj[x].transform.position.y, floor[x].transform.position.z), Quaternion.identity);
 			data.SetActive(true);
 			x++;
-			railway_day.track_day = false;
+			railway_day.Triggered = false;
 			railway_day.Stage = 0;
 		}
 		// Wrap needs x to equal both lengths; mismatched arrays break the cycle.
@@ -52,7 +52,7 @@ public class RailwaySpawner : MonoBehaviour {
 	public void reset() {
 		x = 0;
 		distance = temp;
-		railway_day.track_day = false;
+		railway_day.Triggered = false;
 		railway_day.Stage = 0;
 		PlayerPrefs.SetInt("reloads", 0);
 		Debug.Log("rest is true");

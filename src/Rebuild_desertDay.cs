@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class Rebuild_desertDay : MonoBehaviour {
 	public GameObject players;
-	public static bool desertDay;
+	public static bool Triggered;
 	public static int Stage;
 
 	public void Start () {
@@ -16,7 +16,7 @@ public class Rebuild_desertDay : MonoBehaviour {
 	public void Update () {
 		if(Stage == 0) {
 	if(players.gameObject.transform.position.z - transform.position.z >= 0) {
-		desertDay = true;
+		Triggered = true;
 	Vector3 position = transform.position;
 	// Stages 0 and 1 each step 85.2575; stage 2 steps twice that, 170.515, so one cycle moves the
 	// trigger 341.03 in all.
@@ -26,7 +26,7 @@ public class Rebuild_desertDay : MonoBehaviour {
 }
 	if(Stage == 1) {
 	if(players.gameObject.transform.position.z - transform.position.z >= 0) {
-		desertDay = true;
+		Triggered = true;
 	Vector3 position = transform.position;
 	position.z += 85.2575f;
 	transform.position = position;
@@ -34,7 +34,7 @@ public class Rebuild_desertDay : MonoBehaviour {
 }
 	if(Stage == 2) {
 	if(players.gameObject.transform.position.z - transform.position.z >= 0) {
-		desertDay = true;
+		Triggered = true;
 	Vector3 position = transform.position;
 	position.z += 170.515f;
 	transform.position = position;

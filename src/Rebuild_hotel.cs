@@ -5,7 +5,7 @@ public class Rebuild_hotel : MonoBehaviour
 {
 	public GameObject players;
 	[System.NonSerialized]
-	public static bool hotel;
+	public static bool Triggered;
 	[System.NonSerialized]
 	public static int RebuildStage;
 
@@ -16,10 +16,10 @@ public class Rebuild_hotel : MonoBehaviour
 	public virtual void Update()
 	{
 		// Moving the marker ahead as it fires stops it firing again next frame; the spawner clears
-		// hotel.
+		// Triggered.
 		if (RebuildStage == 0 && players.transform.position.z >= transform.position.z)
 		{
-			hotel = true;
+			Triggered = true;
 			Vector3 position = transform.position;
 			position.z = transform.position.z + 36.0275f;
 			transform.position = position;
@@ -27,7 +27,7 @@ public class Rebuild_hotel : MonoBehaviour
 
 		if (RebuildStage == 1 && players.transform.position.z >= transform.position.z)
 		{
-			hotel = true;
+			Triggered = true;
 			Vector3 position = transform.position;
 			position.z = transform.position.z + 36.0275f;
 			transform.position = position;
@@ -35,7 +35,7 @@ public class Rebuild_hotel : MonoBehaviour
 
 		if (RebuildStage == 2 && players.transform.position.z >= transform.position.z)
 		{
-			hotel = true;
+			Triggered = true;
 			Vector3 position = transform.position;
 			// Stage 2 jumps twice the 36.0275 step.
 			position.z = transform.position.z + 72.055f;

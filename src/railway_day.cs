@@ -1,11 +1,11 @@
 using UnityEngine;
 
 /// <summary>
-/// Trigger for RailwaySpawner; track_day is raised each time the player reaches it.
+/// Trigger for RailwaySpawner; Triggered is raised each time the player reaches it.
 /// </summary>
 public class railway_day : MonoBehaviour {
 	public GameObject players;
-	public static bool track_day;
+	public static bool Triggered;
 	public static int Stage;
 
 
@@ -16,7 +16,7 @@ public void Start () {
 	public void Update () {
 		if(Stage == 0) {
 	if(players.gameObject.transform.position.z - transform.position.z >= 0) {
-		track_day = true;
+		Triggered = true;
 	Vector3 position = transform.position;
 	// 63.175 for stages 0 and 1, doubled to 126.35 at stage 2.
 	position.z += 63.175f;
@@ -25,7 +25,7 @@ public void Start () {
 }
 	if(Stage == 1) {
 	if(players.gameObject.transform.position.z - transform.position.z >= 0) {
-		track_day = true;
+		Triggered = true;
 	Vector3 position = transform.position;
 	position.z += 63.175f;
 	transform.position = position;
@@ -33,7 +33,7 @@ public void Start () {
 }
 	if(Stage == 2) {
 	if(players.gameObject.transform.position.z - transform.position.z >= 0) {
-		track_day = true;
+		Triggered = true;
 	Vector3 position = transform.position;
 	position.z += 126.35f;
 	transform.position = position;
